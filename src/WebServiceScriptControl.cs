@@ -42,9 +42,10 @@ public class WebServiceScriptControl: MonoBehaviour {
 			{
 			// No Error
 			case(200):
+			try
 			{
 				// Expects at least four '*'-separated fields, three integers then a float, e.g.
-				// "1*0*1*30.5" gives 1, 0, 1 and 30.5; a shorter or malformed body throws here.
+				// "1*0*1*30.5" gives 1, 0, 1 and 30.5; a shorter or malformed body throws here and is logged.
 				string[] temp		= theResponse.Text.Split("*"[0]);
 				int splash_ad		= int.Parse(temp[0]);
 				int game_over_ad	= int.Parse(temp[1]);
@@ -65,12 +66,15 @@ public class WebServiceScriptControl: MonoBehaviour {
 					Debug.Log("@@@ MORE_GAMES: " + HutongGames.PlayMaker.FsmVariables.GlobalVariables.GetFsmInt("MORE_GAMES").Value);
 				if(Debug.isDebugBuild)
 					Debug.Log("@@@ AD_TIMER: " + HutongGames.PlayMaker.FsmVariables.GlobalVariables.GetFsmFloat("AD_TIMER").Value);
-				
-				PlayMakerFSM.BroadcastEvent("WEBSERVICE_LOADED");
+				break;
+			}
+			catch (System.Exception e)
+			{
+				Debug.LogError("PARSE ERROR: " + e);
 				break;
 			}
 			}
-			// Non-200 statuses also end here.
+			// Every status ends here, so the event is broadcast once.
 			PlayMakerFSM.BroadcastEvent("WEBSERVICE_LOADED");
 		}
 	}
