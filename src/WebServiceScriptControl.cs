@@ -66,13 +66,12 @@ public class WebServiceScriptControl: MonoBehaviour {
 					Debug.Log("@@@ MORE_GAMES: " + HutongGames.PlayMaker.FsmVariables.GlobalVariables.GetFsmInt("MORE_GAMES").Value);
 				if(Debug.isDebugBuild)
 					Debug.Log("@@@ AD_TIMER: " + HutongGames.PlayMaker.FsmVariables.GlobalVariables.GetFsmFloat("AD_TIMER").Value);
-				break;
 			}
 			catch (System.Exception e)
 			{
 				Debug.LogError("PARSE ERROR: " + e);
-				break;
 			}
+			break;
 			}
 			// Every status ends here, so the event is broadcast once.
 			PlayMakerFSM.BroadcastEvent("WEBSERVICE_LOADED");
