@@ -46,13 +46,13 @@ public class WebServiceScriptControl: MonoBehaviour {
 			{
 				// Expects at least four '*'-separated fields, three integers then a float, e.g.
 				// "1*0*1*30.5" gives 1, 0, 1 and 30.5; a shorter or malformed body throws here and is logged.
-				string[] temp		= theResponse.Text.Split("*"[0]);
-				int splash_ad		= int.Parse(temp[0]);
-				int game_over_ad	= int.Parse(temp[1]);
-				int more_games		= int.Parse(temp[2]);
+				string[] fields		= theResponse.Text.Split("*"[0]);
+				int splash_ad		= int.Parse(fields[0]);
+				int game_over_ad	= int.Parse(fields[1]);
+				int more_games		= int.Parse(fields[2]);
 				// Invariant culture keeps '.' as the decimal separator on devices whose locale
 				// uses a comma.
-				float ad_timer		= float.Parse(temp[3], CultureInfo.InvariantCulture);
+				float ad_timer		= float.Parse(fields[3], CultureInfo.InvariantCulture);
 				HutongGames.PlayMaker.FsmVariables.GlobalVariables.GetFsmInt("SPLASH_AD").Value		= splash_ad;
 				HutongGames.PlayMaker.FsmVariables.GlobalVariables.GetFsmInt("GAME_OVER_AD").Value	= game_over_ad;
 				HutongGames.PlayMaker.FsmVariables.GlobalVariables.GetFsmInt("MORE_GAMES").Value	= more_games;
