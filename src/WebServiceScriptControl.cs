@@ -46,7 +46,7 @@ public class WebServiceScriptControl: MonoBehaviour {
 			{
 				// Expects at least four '*'-separated fields, three integers then a float, e.g.
 				// "1*0*1*30.5" gives 1, 0, 1 and 30.5; a shorter or malformed body throws here and is logged.
-				string[] fields		= theResponse.Text.Split("*"[0]);
+				string[] fields		= theResponse.Text.Split('*');
 				int splash_ad		= int.Parse(fields[0]);
 				int game_over_ad	= int.Parse(fields[1]);
 				int more_games		= int.Parse(fields[2]);
